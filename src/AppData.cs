@@ -273,4 +273,606 @@ namespace DRAVERIX
             set { chName = value; }
         }
     }
+
+    /// <summary>
+    /// One VFO. Frequencies are text with five decimals, the offset with four; "000.0000" means
+    /// no offset. Tones default to "OFF" and options to 0, as in Channel.
+    /// </summary>
+    [Serializable()]
+    public class VFO
+    {
+        private string rxFreq = "";
+        public string RxFreq
+        {
+            get { return rxFreq; }
+            set { rxFreq = value; }
+        }
+
+        private string rxCtsDcs = "OFF";
+        public string RxCtsDcs
+        {
+            get { return rxCtsDcs; }
+            set { rxCtsDcs = value; }
+        }
+
+        private string txCtsDcs = "OFF";
+        public string TxCtsDcs
+        {
+            get { return txCtsDcs; }
+            set { txCtsDcs = value; }
+        }
+
+        private string offset = "000.0000";
+        public string Offset
+        {
+            get { return offset; }
+            set { offset = value; }
+        }
+
+        private int busyLockout = 0;
+        public int BusyLockout
+        {
+            get { return busyLockout; }
+            set { busyLockout = value; }
+        }
+
+        private int signalGroup = 0;
+        public int SignalGroup
+        {
+            get { return signalGroup; }
+            set { signalGroup = value; }
+        }
+
+        private int txPower = 0;
+        public int TxPower
+        {
+            get { return txPower; }
+            set { txPower = value; }
+        }
+
+        private int bandWide = 0;
+        public int BandWide
+        {
+            get { return bandWide; }
+            set { bandWide = value; }
+        }
+
+        private int step = 0;
+        public int Step
+        {
+            get { return step; }
+            set { step = value; }
+        }
+
+        private int dir = 0;
+        public int Dir
+        {
+            get { return dir; }
+            set { dir = value; }
+        }
+
+        private int encrypt = 0;
+        public int Encrypt
+        {
+            get { return encrypt; }
+            set { encrypt = value; }
+        }
+    }
+
+    /// <summary>
+    /// Optional function settings. Each value is the index of the chosen option.
+    /// </summary>
+    [Serializable()]
+    public class Function
+    {
+        private int sql = 0;
+        public int Sql
+        {
+            get { return sql; }
+            set { sql = value; }
+        }
+
+        private int saveMode = 0;
+        public int SaveMode
+        {
+            get { return saveMode; }
+            set { saveMode = value; }
+        }
+
+        private int voxLevel = 0;
+        public int VoxLevel
+        {
+            get { return voxLevel; }
+            set { voxLevel = value; }
+        }
+
+        private int voxDlyTime = 0;
+        public int VoxDlyTime
+        {
+            get { return voxDlyTime; }
+            set { voxDlyTime = value; }
+        }
+
+        private int backlightTime = 0;
+        public int BacklightTime
+        {
+            get { return backlightTime; }
+            set { backlightTime = value; }
+        }
+
+        private int tdr = 0;
+        public int Tdr
+        {
+            get { return tdr; }
+            set { tdr = value; }
+        }
+
+        private int tot = 0;
+        public int Tot
+        {
+            get { return tot; }
+            set { tot = value; }
+        }
+
+        private int totAlarm = 0;
+        public int TotAlarm
+        {
+            get { return totAlarm; }
+            set { totAlarm = value; }
+        }
+
+        private int beep = 0;
+        public int Beep
+        {
+            get { return beep; }
+            set { beep = value; }
+        }
+
+        private int voice = 0;
+        public int Voice
+        {
+            get { return voice; }
+            set { voice = value; }
+        }
+
+        private int language = 0;
+        public int Language
+        {
+            get { return language; }
+            set { language = value; }
+        }
+
+        private int sideTone = 0;
+        public int SideTone
+        {
+            get { return sideTone; }
+            set { sideTone = value; }
+        }
+
+        private int scanMode = 0;
+        public int ScanMode
+        {
+            get { return scanMode; }
+            set { scanMode = value; }
+        }
+
+        private int pttID = 0;
+        public int PttID
+        {
+            get { return pttID; }
+            set { pttID = value; }
+        }
+
+        private int pttDlyTime = 0;
+        public int PttDlyTime
+        {
+            get { return pttDlyTime; }
+            set { pttDlyTime = value; }
+        }
+
+        private int autoLock = 0;
+        public int AutoLock
+        {
+            get { return autoLock; }
+            set { autoLock = value; }
+        }
+
+        private int chADisType = 0;
+        public int ChADisType
+        {
+            get { return chADisType; }
+            set { chADisType = value; }
+        }
+
+        private int chBDisType = 0;
+        public int ChBDisType
+        {
+            get { return chBDisType; }
+            set { chBDisType = value; }
+        }
+
+        private int alarmMode = 0;
+        public int AlarmMode
+        {
+            get { return alarmMode; }
+            set { alarmMode = value; }
+        }
+
+        private int alarmModeTone = 0;
+        public int AlarmModeTone
+        {
+            get { return alarmModeTone; }
+            set { alarmModeTone = value; }
+        }
+
+        private int tailClear = 0;
+        public int TailClear
+        {
+            get { return tailClear; }
+            set { tailClear = value; }
+        }
+
+        private int tone = 0;
+        public int Tone
+        {
+            get { return tone; }
+            set { tone = value; }
+        }
+
+        private int roger = 0;
+        public int Roger
+        {
+            get { return roger; }
+            set { roger = value; }
+        }
+
+        private int curWorkMode = 0;
+        public int CurWorkMode
+        {
+            get { return curWorkMode; }
+            set { curWorkMode = value; }
+        }
+
+        private int chAWorkMode = 0;
+        public int ChAWorkMode
+        {
+            get { return chAWorkMode; }
+            set { chAWorkMode = value; }
+        }
+
+        private int chBWorkMode = 0;
+        public int ChBWorkMode
+        {
+            get { return chBWorkMode; }
+            set { chBWorkMode = value; }
+        }
+
+        private int fmRadio = 0;
+        public int FmRadio
+        {
+            get { return fmRadio; }
+            set { fmRadio = value; }
+        }
+
+        private int menuQuitTime = 0;
+        public int MenuQuitTime
+        {
+            get { return menuQuitTime; }
+            set { menuQuitTime = value; }
+        }
+
+        private int keyLock = 0;
+        public int KeyLock
+        {
+            get { return keyLock; }
+            set { keyLock = value; }
+        }
+
+        private int rptTailClear = 0;
+        public int RptTailClear
+        {
+            get { return rptTailClear; }
+            set { rptTailClear = value; }
+        }
+
+        private int rptTailDet = 0;
+        public int RptTailDet
+        {
+            get { return rptTailDet; }
+            set { rptTailDet = value; }
+        }
+
+        private int weatherCH = 0;
+        public int WeatherCH
+        {
+            get { return weatherCH; }
+            set { weatherCH = value; }
+        }
+
+        private int key1Short = 0;
+        public int Key1Short
+        {
+            get { return key1Short; }
+            set { key1Short = value; }
+        }
+
+        private int key1Long = 0;
+        public int Key1Long
+        {
+            get { return key1Long; }
+            set { key1Long = value; }
+        }
+
+        private int powerMsg = 0;
+        public int PowerMsg
+        {
+            get { return powerMsg; }
+            set { powerMsg = value; }
+        }
+
+        private int priorRx = 0;
+        public int PriorRx
+        {
+            get { return priorRx; }
+            set { priorRx = value; }
+        }
+
+        private int dualStandby = 0;
+        public int DualStandby
+        {
+            get { return dualStandby; }
+            set { dualStandby = value; }
+        }
+
+        private int transferMode = 0;
+        public int TransferMode
+        {
+            get { return transferMode; }
+            set { transferMode = value; }
+        }
+
+        private int earTx = 0;
+        public int EarTx
+        {
+            get { return earTx; }
+            set { earTx = value; }
+        }
+
+        private int vox = 0;
+        public int Vox
+        {
+            get { return vox; }
+            set { vox = value; }
+        }
+
+        private int pocSaveMode = 0;
+        public int PocSaveMode
+        {
+            get { return pocSaveMode; }
+            set { pocSaveMode = value; }
+        }
+
+        private int pocTimeZone = 0;
+        public int PocTimeZone
+        {
+            get { return pocTimeZone; }
+            set { pocTimeZone = value; }
+        }
+
+        private int pocSimSelect = 0;
+        public int PocSimSelect
+        {
+            get { return pocSimSelect; }
+            set { pocSimSelect = value; }
+        }
+
+        private int pocSpkGain = 0;
+        public int PocSpkGain
+        {
+            get { return pocSpkGain; }
+            set { pocSpkGain = value; }
+        }
+
+        private int pocPlatformSwitch = 0;
+        public int PocPlatformSwitch
+        {
+            get { return pocPlatformSwitch; }
+            set { pocPlatformSwitch = value; }
+        }
+
+        private int analogMicGain = 0;
+        public int AnalogMicGain
+        {
+            get { return analogMicGain; }
+            set { analogMicGain = value; }
+        }
+    }
+
+    /// <summary>
+    /// DTMF settings. DtmfCodeGroup1 to DtmfCodeGroup15 are the same slots as DtmfCodeGroup[0] to
+    /// DtmfCodeGroup[14]: the editor binds by name, the reader and writer index the array.
+    /// </summary>
+    [Serializable()]
+    public class DTMFInfos
+    {
+        private string dtmfCurID = "12345";
+        public string DtmfCurID
+        {
+            get { return dtmfCurID; }
+            set { dtmfCurID = value; }
+        }
+
+        private int sendLastTime = 0;
+        public int SendLastTime
+        {
+            get { return sendLastTime; }
+            set { sendLastTime = value; }
+        }
+
+        private int stopLastTime = 0;
+        public int StopLastTime
+        {
+            get { return stopLastTime; }
+            set { stopLastTime = value; }
+        }
+
+        private string[] dtmfCodeGroup = new string[15] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
+        public string[] DtmfCodeGroup
+        {
+            get { return dtmfCodeGroup; }
+            set { dtmfCodeGroup = value; }
+        }
+        public string DtmfCodeGroup1
+        {
+            get { return dtmfCodeGroup[0]; }
+            set { dtmfCodeGroup[0] = value; }
+        }
+        public string DtmfCodeGroup2
+        {
+            get { return dtmfCodeGroup[1]; }
+            set { dtmfCodeGroup[1] = value; }
+        }
+        public string DtmfCodeGroup3
+        {
+            get { return dtmfCodeGroup[2]; }
+            set { dtmfCodeGroup[2] = value; }
+        }
+        public string DtmfCodeGroup4
+        {
+            get { return dtmfCodeGroup[3]; }
+            set { dtmfCodeGroup[3] = value; }
+        }
+        public string DtmfCodeGroup5
+        {
+            get { return dtmfCodeGroup[4]; }
+            set { dtmfCodeGroup[4] = value; }
+        }
+        public string DtmfCodeGroup6
+        {
+            get { return dtmfCodeGroup[5]; }
+            set { dtmfCodeGroup[5] = value; }
+        }
+        public string DtmfCodeGroup7
+        {
+            get { return dtmfCodeGroup[6]; }
+            set { dtmfCodeGroup[6] = value; }
+        }
+        public string DtmfCodeGroup8
+        {
+            get { return dtmfCodeGroup[7]; }
+            set { dtmfCodeGroup[7] = value; }
+        }
+        public string DtmfCodeGroup9
+        {
+            get { return dtmfCodeGroup[8]; }
+            set { dtmfCodeGroup[8] = value; }
+        }
+        public string DtmfCodeGroup10
+        {
+            get { return dtmfCodeGroup[9]; }
+            set { dtmfCodeGroup[9] = value; }
+        }
+        public string DtmfCodeGroup11
+        {
+            get { return dtmfCodeGroup[10]; }
+            set { dtmfCodeGroup[10] = value; }
+        }
+        public string DtmfCodeGroup12
+        {
+            get { return dtmfCodeGroup[11]; }
+            set { dtmfCodeGroup[11] = value; }
+        }
+        public string DtmfCodeGroup13
+        {
+            get { return dtmfCodeGroup[12]; }
+            set { dtmfCodeGroup[12] = value; }
+        }
+        public string DtmfCodeGroup14
+        {
+            get { return dtmfCodeGroup[13]; }
+            set { dtmfCodeGroup[13] = value; }
+        }
+        public string DtmfCodeGroup15
+        {
+            get { return dtmfCodeGroup[14]; }
+            set { dtmfCodeGroup[14] = value; }
+        }
+    }
+
+    /// <summary>
+    /// FM radio: 31 channel frequencies, the current channel and the work mode.
+    /// </summary>
+    [Serializable()]
+    public class FMInfos
+    {
+        private int[] fmFreqChannels = new int[31];
+        public int[] FmFreqChannels
+        {
+            get { return fmFreqChannels; }
+            set { fmFreqChannels = value; }
+        }
+
+        private int fmCurChID = 0;
+        public int FmCurChID
+        {
+            get { return fmCurChID; }
+            set { fmCurChID = value; }
+        }
+
+        private int workMode = 0;
+        public int WorkMode
+        {
+            get { return workMode; }
+            set { workMode = value; }
+        }
+    }
+
+    /// <summary>
+    /// POC account. Texts are never null, because the writer reads their Length.
+    /// </summary>
+    [Serializable()]
+    public class PocInfos
+    {
+        private string pocIP = "";
+        public string PocIP
+        {
+            get { return pocIP; }
+            set { pocIP = value; }
+        }
+
+        private string pocAcct = "";
+        public string PocAcct
+        {
+            get { return pocAcct; }
+            set { pocAcct = value; }
+        }
+
+        private string pocPwd = "";
+        public string PocPwd
+        {
+            get { return pocPwd; }
+            set { pocPwd = value; }
+        }
+
+        private string apn = "";
+        public string Apn
+        {
+            get { return apn; }
+            set { apn = value; }
+        }
+
+        private string url = "";
+        public string Url
+        {
+            get { return url; }
+            set { url = value; }
+        }
+
+        private bool flagPocAcctAutoIncrease = false;
+        public bool FlagPocAcctAutoIncrease
+        {
+            get { return flagPocAcctAutoIncrease; }
+            set { flagPocAcctAutoIncrease = value; }
+        }
+    }
 }
