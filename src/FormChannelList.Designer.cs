@@ -167,7 +167,7 @@ namespace DRAVERIX
             // Column_PttId
             // 
             this.Column_PttId.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.Column_PttId.FillWeight = 70F;
+            this.Column_PttId.FillWeight = 85F;
             resources.ApplyResources(this.Column_PttId, "Column_PttId");
             this.Column_PttId.Items.AddRange(new object[] {
             resources.GetString("Column_PttId.Items"),
@@ -203,7 +203,7 @@ namespace DRAVERIX
             // Column_BandWide
             // 
             this.Column_BandWide.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.Column_BandWide.FillWeight = 60F;
+            this.Column_BandWide.FillWeight = 65F;
             resources.ApplyResources(this.Column_BandWide, "Column_BandWide");
             this.Column_BandWide.Items.AddRange(new object[] {
             resources.GetString("Column_BandWide.Items"),

@@ -22,6 +22,10 @@ namespace DRAVERIX
         public FormChannelList()
         {
             InitializeComponent();
+            // Under Mono the first combo cell editor creates the form's BindingContext, and the grid
+            // then rebinds and moves the current cell to the first row. Creating it here, before
+            // the rows exist, keeps the cell the user clicked.
+            this.BindingContext = new BindingContext();
             // The tone lists come from the table, like the VFO editor's; the option lists come
             // from the resources.
             this.Column_RxCtsDcs.Items.AddRange(SubaudioTable.CtsDcsTable);

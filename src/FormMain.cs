@@ -297,6 +297,7 @@ namespace DRAVERIX
                 filePath = strFileName;
                 Stream file = new FileStream(filePath, FileMode.Open);
                 this.LoadData(AppData.CreatObjFromFile(file));
+                file.Close();
                 //标题栏显示文件路径
                 this.Text = (FormCaptionText + "   - " + filePath);
             }
