@@ -510,6 +510,10 @@ namespace DRAVERIX
                 {
                     wImportPic.portName = portName;
                 }
+                if (wPoc != null && !wPoc.IsDisposed)
+                {
+                    wPoc.LoadData(appData, portName);
+                }
             }
             //菜单栏显示端口信息
             this.menuItem_Port.Text = "Port: " + portName;

@@ -232,7 +232,10 @@ namespace DRAVERIX
                 if (opType == OP_TYPE.READ || opType == OP_TYPE.READ_POC)
                 {
                     // Only reads close the dialog with OK; writes keep it open so the next unit
-                    // can be written with the incremented account.
+                    // can be written with the incremented account. Mono closes the dialog as soon
+                    // as DialogResult is set, so the job is marked finished first; otherwise
+                    // FormClosing takes it for a running job and reports a failure.
+                    btn_Start.Enabled = true;
                     this.DialogResult = DialogResult.OK;
                 }
                 else// 写操作
