@@ -791,9 +791,7 @@ namespace DRAVERIX
             {
                 string sValue = "0123456789ABCDEF";
 
-                // Only three bits of the top nibble are kept, so the first digit reads back as 0
-                // to 7.
-                sCdFHSS += sValue[(dat[18] & 0x70) >> 4].ToString() + sValue[(dat[18] & 0x0F)].ToString();
+                sCdFHSS += sValue[(dat[18] & 0xF0) >> 4].ToString() + sValue[(dat[18] & 0x0F)].ToString();
                 sCdFHSS += sValue[(dat[17] & 0xF0) >> 4].ToString() + sValue[(dat[17] & 0x0F)].ToString();
                 sCdFHSS += sValue[(dat[16] & 0xF0) >> 4].ToString() + sValue[(dat[16] & 0x0F)].ToString();
             }

@@ -62,7 +62,7 @@ namespace DRAVERIX.Tests
             AppData sent = new AppData();
             sent.ChannelList[0] = new Channel { RxFreq = "436.12500", TxFreq = "441.12500", RxCtsDcs = "88.5", TxCtsDcs = "D023N",
                 SignalGroup = 3, PttId = 2, TxPower = 1, Encrypt = 1, BandWide = 1, BusyLockout = 1, ScanAdd = 1, LearnFHSS = 1,
-                CodeFHSS = "3A1F2C", ChName = "中继台1" };
+                CodeFHSS = "A1B2C3", ChName = "中继台1" };
             sent.ChannelList[37] = new Channel { RxFreq = "145.52500", TxFreq = "145.52500", RxCtsDcs = "D754I", TxCtsDcs = "254.1",
                 TxPower = 2, ScanAdd = 1, ChName = "Simplex" };
             sent.ChannelList[127] = new Channel { RxFreq = "462.56250", TxFreq = "467.56250", SignalGroup = 14, PttId = 3,
