@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -246,7 +247,7 @@ namespace DRAVERIX
             if (status == FreqHelper.Enum_Freq_Status.FREQ_OK)
             {
                 str = FreqHelper.AdjustFrequency(str, 2500);
-                return Math.Round(Convert.ToDouble(str), 5).ToString("0.00000");
+                return Math.Round(Convert.ToDouble(str, CultureInfo.InvariantCulture), 5).ToString("0.00000", CultureInfo.InvariantCulture);
             }
             else if (FreqHelper.Enum_Freq_Status.FREQ_OUT_RANGE == status)
             {
@@ -302,10 +303,10 @@ namespace DRAVERIX
                 }
             }
             Double dstr;
-            if (Double.TryParse(str, out dstr) &&
+            if (Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out dstr) &&
                 (60.0 <= dstr) && (dstr <= 260.0))
             {
-                return Math.Round(dstr, 1).ToString("0.0");
+                return Math.Round(dstr, 1).ToString("0.0", CultureInfo.InvariantCulture);
             }
             if (FormMain.currentLCID == 2052)
             {
@@ -325,12 +326,16 @@ namespace DRAVERIX
         #region 关闭窗口
 
         /// <summary>
-        /// Closing only hides the form, so the instance survives to be shown again.
+        /// The user's close only hides the form, so the instance survives to be shown again.
         /// </summary>
         private void FormChannelList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;
+            // Exit, shutdown and the main window's closing are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
 
         #endregion

@@ -100,8 +100,12 @@ namespace DRAVERIX
         /// </summary>
         private void FormDTMF_FormClosing(object sender, FormClosingEventArgs e)
         {
-            base.Hide();
-            e.Cancel = true;
+            // Exit, shutdown and the main window's closing are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                base.Hide();
+                e.Cancel = true;
+            }
         }
 
         private void FormDTMF_Load(object sender, EventArgs e)

@@ -299,10 +299,14 @@ namespace DRAVERIX
 
         private void FormFM_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The window is hidden rather than disposed, so the same instance and its bindings can
-            // be shown again.
-            this.Hide();
-            e.Cancel = true;
+            // The user's close hides the window rather than disposing it, so the same instance and
+            // its bindings can be shown again. Exit, shutdown and the main window's closing are let
+            // through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
     }
 }

@@ -217,13 +217,17 @@ namespace DRAVERIX
         }
 
         /// <summary>
-        /// Cancelling every close request, whatever its reason, keeps this instance and its
-        /// bindings alive so it can be shown again. Only Hide takes it off screen.
+        /// Cancelling the user's close keeps this instance and its bindings alive so it can be
+        /// shown again. Only Hide takes it off screen.
         /// </summary>
         private void FormFunction_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;
+            // Exit, shutdown and the main window's closing are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
         }
   }
 }

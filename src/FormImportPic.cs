@@ -118,6 +118,7 @@ namespace DRAVERIX
                         {
                             MessageBox.Show(String.Format("Picture size error!\nPlease use size " + Convert.ToString(pictureBox.Width) + "*" + Convert.ToString(pictureBox.Height) + "px picture."), "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        image.Dispose();
                     }
                     else if (image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format24bppRgb)
                     {
@@ -129,6 +130,7 @@ namespace DRAVERIX
                         {
                             MessageBox.Show(String.Format("Image format error!\nPlease use a picture with 24bit bitmap."), "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
+                        image.Dispose();
                     }
                     else
                     {
@@ -327,7 +329,7 @@ namespace DRAVERIX
         {
             if ((threadImportPicOperation != null) && threadImportPicOperation.IsAlive)
             {
-                if (threadImportPicOperation.ThreadState == ThreadState.Suspended)
+                if ((threadImportPicOperation.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                 {
                     threadImportPicOperation.Resume();
                 }

@@ -343,7 +343,7 @@ namespace DRAVERIX
                     file.Close();
                     filePath = dlg.FileName;
                     //标题栏显示文件路径
-                    this.Text = ("BT-8000POC-" + filePath);
+                    this.Text = (FormCaptionText + "   - " + filePath);
                 }
             }
         }

@@ -149,8 +149,12 @@ namespace DRAVERIX
 
         private void FormPOC_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;//隐藏而不关闭，再次打开时沿用同一窗口
+            // Exit, shutdown and the main window's closing are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;//隐藏而不关闭，再次打开时沿用同一窗口
+            }
         }
 
         #endregion

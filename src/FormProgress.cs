@@ -207,12 +207,25 @@ namespace DRAVERIX
             catch (Exception ex)
             {
                 Console.WriteLine("Other Exceptions:\r\n" + ex.Message);
+                // Any other error fails the job too; an abort comes from HandleResult, which has
+                // already handled a result.
+                if (!(ex is ThreadAbortException))
+                {
+                    this.BeginInvoke(new dgtHandleResult(HandleResult), new object[] { result });
+                }
             }
         }
 
         private delegate void dgtHandleResult(bool result);
         private void HandleResult(bool result)
         {
+            // Only the first result is handled: a cancel can post a failure after the job has
+            // posted its own result.
+            if (btn_Start.Enabled)
+            {
+                return;
+            }
+            btn_Start.Enabled = true;
             if (result == true)
             {
                 progressBar.Value = 100;
@@ -278,8 +291,9 @@ namespace DRAVERIX
             // 传输完成关闭窗口要唤醒线程再回收
             if ((thread_RWDataOperation != null) && (thread_RWDataOperation.IsAlive))
             {
-                // A suspended thread cannot be aborted, so a cancelled worker is resumed first.
-                if (thread_RWDataOperation.ThreadState == ThreadState.Suspended)
+                // A suspended thread cannot be aborted, so a cancelled worker is resumed first,
+                // also when it was suspended while waiting.
+                if ((thread_RWDataOperation.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                 {
                     thread_RWDataOperation.Resume();
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DRAVERIX
@@ -197,7 +198,7 @@ namespace DRAVERIX
                     str = FreqHelper.AdjustFrequency(str, 2500);
                     // Fixes five decimals, so 136.125 becomes "136.12500", the same shape as the
                     // binding default.
-                    str = Math.Round(Convert.ToDouble(str), 5).ToString("0.00000");
+                    str = Math.Round(Convert.ToDouble(str, CultureInfo.InvariantCulture), 5).ToString("0.00000", CultureInfo.InvariantCulture);
                     tmp.Text = str;
                 }
                 else if (FreqHelper.Enum_Freq_Status.FREQ_OUT_RANGE == status)
@@ -300,12 +301,12 @@ namespace DRAVERIX
                     if (Convert.ToString(str.ToUpper()[0]) != "D")
                     {
                         Double dstr;
-                        if (Double.TryParse(str, out dstr) &&
+                        if (Double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out dstr) &&
                             (60.0 <= dstr) && (dstr <= 260.0))
                         {
                             // The range is 60.0 to 260.0 inclusive, rounded to one decimal, so
                             // "88.56" becomes "88.6". The result need not be in the table.
-                            tmp.Text = Math.Round(dstr, 1).ToString("0.0");
+                            tmp.Text = Math.Round(dstr, 1).ToString("0.0", CultureInfo.InvariantCulture);
                         }
                         else
                         {
@@ -373,7 +374,7 @@ namespace DRAVERIX
                     str = FreqHelper.AdjustFrequency(str, 500);
                     // Pads to three integer digits and four decimals, so 5.5 becomes "005.5000",
                     // matching the default "000.0000".
-                    str = Math.Round(Convert.ToDouble(str), 4).ToString("000.0000");
+                    str = Math.Round(Convert.ToDouble(str, CultureInfo.InvariantCulture), 4).ToString("000.0000", CultureInfo.InvariantCulture);
                     tmp.Text = str;
                 }
                 else if (FreqHelper.Enum_Freq_Status.FREQ_OUT_RANGE == status)
@@ -422,12 +423,17 @@ namespace DRAVERIX
         #region 关闭窗口
 
         /// <summary>
-        /// Closing only hides the form, so the instance and its bindings survive to be shown again.
+        /// The user's close only hides the form, so the instance and its bindings survive to be
+        /// shown again.
         /// </summary>
         private void FormVFOMode_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;//由于模式窗口，不可以关闭
+            // Exit, shutdown and the main window's closing are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;//由于模式窗口，不可以关闭
+            }
         }
 
         #endregion

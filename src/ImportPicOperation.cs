@@ -143,16 +143,17 @@ namespace DRAVERIX
         }
         /// <summary>
         /// overTimes is set last, after the new timer is running, so a tick that fires meanwhile
-        /// finds 0 and cannot flag a timeout. Each call resets the retry budget to five.
+        /// finds 0 and cannot flag a timeout. The retry budget is left alone: it is five again
+        /// only when a reply is accepted, so resends use it up.
         /// </summary>
         private void OverTimer_Start()
         {
             overTimer.Stop();
+            rxOverTimer.Stop();
             TimerInit();
             overTimer.Start();
             flagOverTime = false;
             overTimes = 1;
-            countOverTime = 5;
         }
         /// <summary>
         /// Returns false without opening a transfer when neither picture produced a package. A null
@@ -235,12 +236,13 @@ namespace DRAVERIX
                             int oneByte = 0;
                             for (int k = 0; k < bm.Height % 8; k++)
                             {
-                                if (bm.GetPixel(i, k + j * 8) == Color.Black)
+                                if (bm.GetPixel(i, k + j * 8).ToArgb() == Color.Black.ToArgb())
                                     oneByte |= (1 << k);
                             }
                             bufBmpData[byteBmpData++] = (byte)oneByte;
                         }
                     }
+                    bm.Dispose();
                 }
                 else
                 {
@@ -273,6 +275,8 @@ namespace DRAVERIX
                             bufBmpData[byteBmpData++] = (byte)(d565 >> 8);
                         }
                     }
+                    bm1.Dispose();
+                    bm2.Dispose();
                 }
                 // Rounded up to whole 1024-byte packages. Example: 128x160 in RGB565 is 40960
                 // bytes, which gives 40 packages.
@@ -300,6 +304,7 @@ namespace DRAVERIX
         {
             bool flag = false;
             this.TimerInit();
+            countOverTime = 5;
             // The first handshake uses the full code. The first accepted reply to it (flag false)
             // leads to the edit-mode command.
             comStep = IMPORT_STEP.Step_IntoFlashEdit1;
@@ -402,6 +407,8 @@ namespace DRAVERIX
                             // at once.
                             txBuffer = programTool.PackDatas(ENUM_COMMAND.CMD_IMAGE_OVER, packageID, bufTemp.Length, bufTemp);
                             sP.Write(txBuffer, 0, txBuffer.Length);
+                            overTimer.Stop();
+                            rxOverTimer.Stop();
                             sP.Close();
                             return true;
 
@@ -414,9 +421,10 @@ namespace DRAVERIX
                                     sP.Read(rxBuffer, 0, 1);
                                     if (rxBuffer[0] == 0xA5)
                                     {
-                                        flagReceivePackageOver = false;
                                         // The reply counts as complete once BytesToRead stops
-                                        // growing for one rxOverTimer period.
+                                        // growing for one rxOverTimer period, counted from here.
+                                        rxOverTimer.Stop();
+                                        flagReceivePackageOver = false;
                                         bytePackage = sP.BytesToRead;
                                         rxOverTimer.Start();
 
@@ -440,7 +448,9 @@ namespace DRAVERIX
                                 flagReceivePackageOver = false;
                                 // The rest of the reply is stored after the byte kept at index 0.
                                 sP.Read(rxBuffer, 1, sP.BytesToRead);
-                                overTimer.Stop();
+                                // The timeout keeps running until a reply is accepted; any other
+                                // reply goes back to waiting for the next one.
+                                comStep = IMPORT_STEP.Step_Receive_1;
                                 if (programTool.UnpackDatas(rxBuffer))
                                 {
                                     // A reply with command 0xEE resends the last packet while
@@ -448,13 +458,14 @@ namespace DRAVERIX
                                     if (programTool.GetCmd() != 0xEE)
                                     {
                                         rxData = programTool.GetDatas();
-                                        overTimer.Stop();
                                         if (rxBuffer != null)
                                         {
                                             // Only replies whose first data byte is 'Y' advance
                                             // the state.
                                             if (rxData[0] == 'Y')
                                             {
+                                                overTimer.Stop();
+                                                countOverTime = 5;
                                                 switch (txBuffer[1])
                                                 {
                                                     case 0x02:
@@ -543,8 +554,7 @@ namespace DRAVERIX
                                     }
                                     else
                                     {
-                                        // Resending here calls OverTimer_Start, which sets
-                                        // countOverTime back to 5.
+                                        // Each resend here uses one retry.
                                         if (countOverTime > 0)
                                         {
                                             countOverTime--;
@@ -554,6 +564,8 @@ namespace DRAVERIX
                                         }
                                         else
                                         {
+                                            overTimer.Stop();
+                                            rxOverTimer.Stop();
                                             sP.Close();
                                             return false;
                                         }
@@ -604,7 +616,10 @@ namespace DRAVERIX
                     }
                     else
                     {
-                        // Out of retries, so the port is closed and the transfer fails.
+                        // Out of retries, so the timers stop, the port is closed and the transfer
+                        // fails.
+                        overTimer.Stop();
+                        rxOverTimer.Stop();
                         sP.Close();
                         return false;
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using System.IO.Ports;
 
@@ -418,8 +419,11 @@ namespace DRAVERIX
                             if (sP.BytesToRead >= (iDatLength + 2))
                             {
                                 sP.Read(rxBuffer, 6, iDatLength + 2);
-                                // When UnpackDatas rejects the frame the retry counters are not
-                                // reset, so the timer will resend the last packet.
+                                // The next reply starts from its sync byte again, unless the frame
+                                // below moves the exchange on. When UnpackDatas rejects the frame
+                                // the retry counters are not reset, so the timer will resend the
+                                // last packet.
+                                comStep = ENUM_COM_STEP.RECEIVEDATA_1;
                                 if (programTool.UnpackDatas(rxBuffer))
                                 {
                                     // A reply carrying command 0xEE advances neither the step nor
@@ -475,7 +479,7 @@ namespace DRAVERIX
                                             case ENUM_PROGRAMSTEP.READ_CHS:	// 频道
                                                 for (int i = 0; i < 32; i++)
                                                 {
-                                                    GetChannelInfos(appData.ChannelList[seq * 32 + i],
+                                                    GetChannelInfos(ref appData.ChannelList[seq * 32 + i],
                                                         bDatTemp.Skip(i * 32).Take(32).ToArray());
                                                 }
                                                 seq++;
@@ -602,6 +606,7 @@ namespace DRAVERIX
                                         // 线程正常退出
                                         if ((programStep == ENUM_PROGRAMSTEP.OVER) && (comStep == ENUM_COM_STEP.HANDLE_DATA))
                                         {
+                                            timer.Stop();
                                             return true;
                                         }
 
@@ -628,7 +633,6 @@ namespace DRAVERIX
                     }
                     else    // 退出
                     {
-                        // The timer is stopped only on this path.
                         timer.Stop();
                         flagProgram = false;
 
@@ -644,7 +648,7 @@ namespace DRAVERIX
         /// <summary>
         /// 获取频道信息
         /// </summary>
-        private void GetChannelInfos(Channel channel, byte[] dat)
+        private void GetChannelInfos(ref Channel channel, byte[] dat)
         {
             // A record whose first four bytes are all 0xFF or all 0x00 counts as an empty channel,
             // and none of its fields are decoded.
@@ -704,7 +708,7 @@ namespace DRAVERIX
 
                 sFre = fValue.ToString("D7");
                 sFre = sFre.Insert(sFre.Length - 5, ".");
-                sFre = Math.Round(Convert.ToDouble(sFre), 5).ToString("#0.00000");
+                sFre = Math.Round(Convert.ToDouble(sFre, CultureInfo.InvariantCulture), 5).ToString("#0.00000", CultureInfo.InvariantCulture);
             }
 
             return sFre;
@@ -826,7 +830,8 @@ namespace DRAVERIX
                     break;
                 }
             }
-            channel.ChName = Encoding.GetEncoding("GB2312").GetString(dat, 20, iNum);
+            // A two-byte character cut at the twelfth byte is dropped.
+            channel.ChName = Encoding.GetEncoding("GB2312").GetString(dat, 20, iNum > 12 ? iNum - 2 : iNum);
         }
 
         /// <summary>
@@ -860,7 +865,7 @@ namespace DRAVERIX
                 // 40012500 is "400.12500". Both erased patterns fall back to that same value.
                 sFre = ((dat[3] << 24) | (dat[2] << 16) | (dat[1] << 8) | dat[0]).ToString("D7");
                 sFre = sFre.Insert(sFre.Length - 5, ".");
-                sFre = Math.Round(Convert.ToDouble(sFre), 5).ToString("#0.00000");
+                sFre = Math.Round(Convert.ToDouble(sFre, CultureInfo.InvariantCulture), 5).ToString("#0.00000", CultureInfo.InvariantCulture);
             }
             return sFre;
         }
@@ -909,7 +914,7 @@ namespace DRAVERIX
                 // The offset has four decimals: 50000 gives "0050000", then "005.0000".
                 sFre = ((dat[3] << 24) | (dat[2] << 16) | (dat[1] << 8) | dat[0]).ToString("D7");
                 sFre = sFre.Insert(sFre.Length - 4, ".");
-                sFre = Math.Round(Convert.ToDouble(sFre), 4).ToString("#000.0000");
+                sFre = Math.Round(Convert.ToDouble(sFre, CultureInfo.InvariantCulture), 4).ToString("#000.0000", CultureInfo.InvariantCulture);
             }
             return sFre;
         }
@@ -1198,7 +1203,7 @@ namespace DRAVERIX
             {
                 // Rounding to five decimals before removing the point makes the integer count
                 // units of the fifth decimal digit.
-                dat = Math.Round(Convert.ToDouble(dat), 5).ToString("#0.00000");
+                dat = Math.Round(Convert.ToDouble(dat, CultureInfo.InvariantCulture), 5).ToString("#0.00000", CultureInfo.InvariantCulture);
                 int iHex = int.Parse(dat.Replace(".", ""));
                 int iTemp = 0;
 
@@ -1354,7 +1359,7 @@ namespace DRAVERIX
             // An empty frequency is written as 400.12500, the same value an erased record reads
             // as.
             dat = string.IsNullOrEmpty(dat) ? "400.12500" : dat;
-            dat = Math.Round(Convert.ToDouble(dat), 5).ToString("#0.00000");
+            dat = Math.Round(Convert.ToDouble(dat, CultureInfo.InvariantCulture), 5).ToString("#0.00000", CultureInfo.InvariantCulture);
             int temp = Convert.ToInt32(dat.Replace(".", ""));
             byte[] datbuf = BitConverter.GetBytes(temp);
 
@@ -1410,7 +1415,7 @@ namespace DRAVERIX
         {
             // An empty offset is written as zero.
             dat = string.IsNullOrEmpty(dat) ? "000.0000" : dat;
-            dat = Math.Round(Convert.ToDouble(dat), 4).ToString("#000.0000");
+            dat = Math.Round(Convert.ToDouble(dat, CultureInfo.InvariantCulture), 4).ToString("#000.0000", CultureInfo.InvariantCulture);
             int temp = Convert.ToInt32(dat.Replace(".", ""));
             byte[] datbuf = BitConverter.GetBytes(temp);
 

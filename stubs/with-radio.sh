@@ -4,6 +4,7 @@
 # makes two virtual cables with socat, runs the given command with them and stops them after.
 #   - DRAVERIX_RADIO_PORT   /dev/ttyUSB<n>: the cable to the radio stand-in
 #   - DRAVERIX_SILENT_PORT  /dev/ttyUSB<m>: a cable with nothing answering at the far end
+#   - DRAVERIX_SILENT_PEER  that cable's far end, where a test may play the radio itself
 #   - DRAVERIX_RADIO_PICDIR the folder where the stand-in saves the pictures it received
 #   - LD_PRELOAD            the cable library, so Mono's SerialPort can open the cables
 # Usage: stubs/with-radio.sh COMMAND [ARG...]     exit code: the command's
@@ -77,7 +78,8 @@ done
 grep -q '^ready' "$run/radio.log" || fail "the radio stand-in did not start"
 echo "with-radio.sh: radio stand-in on $radio_port, nothing answering on $silent_port" >&2
 
-DRAVERIX_RADIO_PORT=$radio_port DRAVERIX_SILENT_PORT=$silent_port DRAVERIX_RADIO_PICDIR=$run/pictures \
+DRAVERIX_RADIO_PORT=$radio_port DRAVERIX_SILENT_PORT=$silent_port DRAVERIX_SILENT_PEER=$run/silent-end \
+DRAVERIX_RADIO_PICDIR=$run/pictures \
 LD_PRELOAD="$here/bin/ptyserial.so${LD_PRELOAD:+ $LD_PRELOAD}" \
     "$@" 3<&- 4<&-
 rc=$?

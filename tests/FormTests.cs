@@ -135,6 +135,41 @@ namespace DRAVERIX.Tests
                 typeof(FormVFOMode).GetMethod("tB_VFO_RxFreq_Leave", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { rx, EventArgs.Empty });
                 Assert.Equal("145.50250", vfos[0].RxFreq);
+
+                // A system that writes decimal commas still takes and shows a dotted frequency.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    rx.Text = "436.1263";
+                    typeof(FormVFOMode).GetMethod("tB_VFO_RxFreq_Leave", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { rx, EventArgs.Empty });
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal("436.12750", vfos[0].RxFreq);
+            }
+        }
+
+        // The editors hide on the user's own close, but let application exit go through.
+        [Fact]
+        public void EditorsHideOnUserCloseButLetExitThrough()
+        {
+            MethodInfo onClosing = typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (Form form in new Form[] { new FormFunction(), new FormDTMF() })
+            {
+                using (form)
+                {
+                    FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                    onClosing.Invoke(form, new object[] { exit });
+                    Assert.False(exit.Cancel, form.GetType().Name);
+
+                    FormClosingEventArgs user = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    onClosing.Invoke(form, new object[] { user });
+                    Assert.True(user.Cancel, form.GetType().Name);
+                }
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Reflection;
@@ -26,19 +27,32 @@ namespace DRAVERIX.Tests
         }
 
         /// <summary>
-        /// Opens the port, runs the job on a worker thread and closes the port, as FormProgress and
-        /// FormImportPic do.
+        /// Opens the port, runs the job on a worker thread with the caller's culture and closes the
+        /// port, as FormProgress and FormImportPic do. An error in the job fails the test.
         /// </summary>
         private static bool RunJob(string portName, Func<SerialPort, bool> job)
         {
             SerialPort sP = SerialPortHelper.OpenSerialPort(new SerialPort(), portName);
             Assert.NotNull(sP);
             bool result = false;
-            Thread worker = new Thread(() => result = job(sP));
+            Exception error = null;
+            Thread worker = new Thread(() =>
+            {
+                try
+                {
+                    result = job(sP);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
             worker.IsBackground = true;
+            worker.CurrentCulture = Thread.CurrentThread.CurrentCulture;
             worker.Start();
             Assert.True(worker.Join(TimeSpan.FromSeconds(60)), "the job did not end");
             SerialPortHelper.CloseSerialPort(sP);
+            Assert.Null(error);
             return result;
         }
 
@@ -55,16 +69,30 @@ namespace DRAVERIX.Tests
             }
         }
 
-        // Program > Write, then Program > Read into a new AppData.
+        // Program > Write, then Program > Read, on a system that writes decimal commas.
         [Fact]
         public void WrittenConfigurationReadsBackEqual()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                WriteAndReadBack();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private static void WriteAndReadBack()
         {
             AppData sent = new AppData();
             sent.ChannelList[0] = new Channel { RxFreq = "436.12500", TxFreq = "441.12500", RxCtsDcs = "88.5", TxCtsDcs = "D023N",
                 SignalGroup = 3, PttId = 2, TxPower = 1, Encrypt = 1, BandWide = 1, BusyLockout = 1, ScanAdd = 1, LearnFHSS = 1,
                 CodeFHSS = "A1B2C3", ChName = "中继台1" };
             sent.ChannelList[37] = new Channel { RxFreq = "145.52500", TxFreq = "145.52500", RxCtsDcs = "D754I", TxCtsDcs = "254.1",
-                TxPower = 2, ScanAdd = 1, ChName = "Simplex" };
+                TxPower = 2, ScanAdd = 1, ChName = "S一二三四五六" };
             sent.ChannelList[127] = new Channel { RxFreq = "462.56250", TxFreq = "467.56250", SignalGroup = 14, PttId = 3,
                 CodeFHSS = "7FFFFF", ChName = "频道一二三四" };
             sent.Vfos[0] = new VFO { RxFreq = "145.52500", RxCtsDcs = "100.0", TxCtsDcs = "D131N", Offset = "000.6000",
@@ -83,7 +111,11 @@ namespace DRAVERIX.Tests
             string port = Env("DRAVERIX_RADIO_PORT");
 
             Assert.True(RunRWData(port, sent, OP_TYPE.WRITE, false));
+            // The radio keeps 12 bytes of a name; the character cut there is not read back.
+            sent.ChannelList[37].ChName = "S一二三四五";
             AppData read = new AppData();
+            // An erased channel is emptied even where the list held one before.
+            read.ChannelList[1].RxFreq = "145.00000";
             Assert.True(RunRWData(port, read, OP_TYPE.READ, false));
 
             for (int i = 0; i < 128; i++)
@@ -134,12 +166,21 @@ namespace DRAVERIX.Tests
             Assert.Contains(FormSerialPort.GetCurPortName("/dev/ttyUSB_gone"), SerialPort.GetPortNames());
         }
 
-        // Tools > Import Picture: the power-on picture lands in the radio's flash as RGB565.
+        // Tools > Import Picture: the power-on picture lands in the radio's flash as RGB565, and a
+        // black 1-bit power-off picture of 20 rows as two full pages and one of 4 rows.
         [Fact]
         public void ImportedPictureReachesFlashAsRgb565()
         {
             string file = Path.Combine(Env("DRAVERIX_RADIO_PICDIR"), "pic_30000.bin");
+            string file1Bit = Path.Combine(Env("DRAVERIX_RADIO_PICDIR"), "pic_40000.bin");
             File.Delete(file);
+            File.Delete(file1Bit);
+            Bitmap picture1Bit = new Bitmap(128, 20, PixelFormat.Format1bppIndexed);
+            byte[] expected1Bit = new byte[1024];
+            for (int i = 0; i < expected1Bit.Length; i++)
+            {
+                expected1Bit[i] = (byte)(i >= 256 && i < 384 ? 0x0F : 0xFF);
+            }
             Bitmap picture = new Bitmap(128, 160, PixelFormat.Format24bppRgb);
             byte[] expected = new byte[128 * 160 * 2];
             for (int y = 0; y < 160; y++)
@@ -154,14 +195,140 @@ namespace DRAVERIX.Tests
                 }
             }
 
-            Assert.True(RunJob(Env("DRAVERIX_RADIO_PORT"), sP => new ImportPicOperation(sP, picture, null).DoIt()));
+            Assert.True(RunJob(Env("DRAVERIX_RADIO_PORT"), sP => new ImportPicOperation(sP, picture, picture1Bit).DoIt()));
 
-            // The stand-in saves the picture when it gets the closing packet, which is not answered.
-            for (int i = 0; i < 50 && !File.Exists(file); i++)
+            // The stand-in saves the pictures when it gets the closing packet, which is not answered.
+            for (int i = 0; i < 50 && !File.Exists(file1Bit); i++)
             {
                 Thread.Sleep(100);
             }
             Assert.Equal(expected, File.ReadAllBytes(file));
+            Assert.Equal(expected1Bit, File.ReadAllBytes(file1Bit));
+        }
+
+        /// <summary>
+        /// A radio played by the test at the far end of the silent cable. Frame n (counted from 0)
+        /// with command c is answered with answer(n, c), or not at all for null; the edit-mode and
+        /// closing packets of a picture import are never answered. Each reply is sent in two
+        /// pieces 10 ms apart, as a slow radio sends it.
+        /// </summary>
+        private sealed class ScriptedRadio : IDisposable
+        {
+            private readonly SerialPort line;
+            private readonly Thread thread;
+            private volatile bool stop;
+
+            public ScriptedRadio(Func<int, ENUM_COMMAND, byte[]> answer)
+            {
+                line = SerialPortHelper.OpenSerialPort(new SerialPort(), Env("DRAVERIX_SILENT_PEER"));
+                Assert.NotNull(line);
+                line.ReadTimeout = 100;
+                line.DiscardInBuffer();
+                thread = new Thread(() => Serve(answer));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+
+            private void Serve(Func<int, ENUM_COMMAND, byte[]> answer)
+            {
+                byte[] head = new byte[6];
+                for (int n = 0; Read(head, 0, 1); )
+                {
+                    if (head[0] != ProgramTools.SYNC || !Read(head, 1, 5))
+                    {
+                        continue;
+                    }
+                    int rest = ((head[4] << 8) | head[5]) + 2;
+                    if (!Read(new byte[rest], 0, rest))
+                    {
+                        continue;
+                    }
+                    ENUM_COMMAND command = (ENUM_COMMAND)head[1];
+                    byte[] reply = command == ENUM_COMMAND.CMD_IMAGE_INTOFLASHEDITMODE || command == ENUM_COMMAND.CMD_IMAGE_OVER
+                        ? null : answer(n, command);
+                    n++;
+                    if (reply != null)
+                    {
+                        line.Write(reply, 0, 3);
+                        Thread.Sleep(10);
+                        line.Write(reply, 3, reply.Length - 3);
+                    }
+                }
+            }
+
+            private bool Read(byte[] buffer, int offset, int count)
+            {
+                while (count > 0 && !stop)
+                {
+                    try
+                    {
+                        int got = line.Read(buffer, offset, count);
+                        offset += got;
+                        count -= got;
+                    }
+                    catch (TimeoutException)
+                    {
+                    }
+                }
+                return count == 0;
+            }
+
+            public void Dispose()
+            {
+                stop = true;
+                thread.Join();
+                line.Close();
+            }
+        }
+
+        private static byte[] Reply(ENUM_COMMAND command, char first)
+        {
+            return new ProgramTools().PackDatas(command, 0, 1, new byte[] { (byte)first });
+        }
+
+        private const ENUM_COMMAND RESEND = (ENUM_COMMAND)0xEE;
+
+        // Program > Write (POC) to a radio that first asks for a resend: the resent handshake's
+        // reply is read from its start and the write goes on.
+        [Fact]
+        public void WriteGoesOnAfterRadioAsksForResend()
+        {
+            using (new ScriptedRadio((n, command) => n == 0 ? Reply(RESEND, 'Y') : Reply(command, 'Y')))
+            {
+                Assert.True(RunRWData(Env("DRAVERIX_SILENT_PORT"), new AppData(), OP_TYPE.WRITE_POC, true));
+            }
+        }
+
+        // Tools > Import Picture to a slow radio that refuses the first handshake: the handshake is
+        // resent after a second and the picture goes through.
+        [Fact]
+        public void ImportGoesOnAfterRefusedReply()
+        {
+            Bitmap picture = new Bitmap(16, 16, PixelFormat.Format24bppRgb);
+            using (new ScriptedRadio((n, command) => Reply(command, n == 0 ? 'N' : 'Y')))
+            {
+                Assert.True(RunJob(Env("DRAVERIX_SILENT_PORT"), sP => new ImportPicOperation(sP, picture, null).DoIt()));
+            }
+        }
+
+        // Tools > Import Picture to a radio that keeps asking for resends, or never answers the
+        // erase: five retries are used up and the import fails.
+        [Fact]
+        public void ImportFailsWhenRetriesRunOut()
+        {
+            Bitmap picture = new Bitmap(16, 16, PixelFormat.Format24bppRgb);
+            Func<int, ENUM_COMMAND, byte[]>[] radios =
+            {
+                (n, command) => Reply(RESEND, 'Y'),
+                (n, command) => command == ENUM_COMMAND.CMD_IMAGE_ERASE ? null : Reply(command, 'Y')
+            };
+            foreach (Func<int, ENUM_COMMAND, byte[]> radio in radios)
+            {
+                using (new ScriptedRadio(radio))
+                {
+                    Assert.False(RunJob(Env("DRAVERIX_SILENT_PORT"), sP => new ImportPicOperation(sP, picture, null).DoIt()));
+                }
+            }
         }
     }
 }
