@@ -198,7 +198,7 @@ namespace DRAVERIX.Tests
             Assert.True(RunJob(Env("DRAVERIX_RADIO_PORT"), sP => new ImportPicOperation(sP, picture, picture1Bit).DoIt()));
 
             // The stand-in saves the pictures when it gets the closing packet, which is not answered.
-            for (int i = 0; i < 50 && !File.Exists(file1Bit); i++)
+            for (int i = 0; i < 50 && !(File.Exists(file) && File.Exists(file1Bit)); i++)
             {
                 Thread.Sleep(100);
             }
