@@ -419,7 +419,7 @@ namespace DRAVERIX
                                 if (sP.BytesToRead >= 1)
                                 {
                                     sP.Read(rxBuffer, 0, 1);
-                                    if (rxBuffer[0] == 0xA5)
+                                    if (rxBuffer[0] == ProgramTools.SYNC)
                                     {
                                         // The reply counts as complete once BytesToRead stops
                                         // growing for one rxOverTimer period, counted from here.
@@ -466,9 +466,9 @@ namespace DRAVERIX
                                             {
                                                 overTimer.Stop();
                                                 countOverTime = 5;
-                                                switch (txBuffer[1])
+                                                switch ((ENUM_COMMAND)txBuffer[1])
                                                 {
-                                                    case 0x02:
+                                                    case ENUM_COMMAND.CMD_HANDSHAKE:
                                                         if (!flag)
                                                         {
                                                             flag = true;
@@ -496,13 +496,13 @@ namespace DRAVERIX
                                                             comStep = IMPORT_STEP.Step_Erase;
                                                         }
                                                         break;
-                                                    case 0x04:
+                                                    case ENUM_COMMAND.CMD_IMAGE_ERASE:
                                                         comStep = IMPORT_STEP.Step_SetImageAddress;
                                                         break;
-                                                    case 0x03:
+                                                    case ENUM_COMMAND.CMD_IMAGE_SETADDRESS:
                                                         comStep = IMPORT_STEP.Step_Data;
                                                         break;
-                                                    case 0x57:
+                                                    case ENUM_COMMAND.CMD_IMAGE_WRITE:
                                                         sumPackages++;
                                                         // The percentage spans both pictures and is
                                                         // truncated. Example: the 10th of 50 packages
@@ -591,18 +591,18 @@ namespace DRAVERIX
                         // waits another second.
                         if (comStep == IMPORT_STEP.Step_Receive_1 || comStep == IMPORT_STEP.Step_Receive_2)
                         {
-                            switch (txBuffer[1])
+                            switch ((ENUM_COMMAND)txBuffer[1])
                             {
-                                case 0x02:
+                                case ENUM_COMMAND.CMD_HANDSHAKE:
                                     sP.Write(txBuffer, 0, txBuffer.Length);
                                     break;
-                                case 0x03:
+                                case ENUM_COMMAND.CMD_IMAGE_SETADDRESS:
                                     comStep = IMPORT_STEP.Step_SetFontAddress;
                                     break;
-                                case 0x04:
+                                case ENUM_COMMAND.CMD_IMAGE_ERASE:
                                     comStep = IMPORT_STEP.Step_Erase;
                                     break;
-                                case 0x57:
+                                case ENUM_COMMAND.CMD_IMAGE_WRITE:
                                     sP.Write(txBuffer, 0, txBuffer.Length);
                                     flagReceivePackageOver = false;
                                     comStep = IMPORT_STEP.Step_Receive_1;

@@ -389,7 +389,7 @@ namespace DRAVERIX
                             if (sP.BytesToRead >= 1)
                             {
                                 rxBuffer[0] = (byte)sP.ReadByte();
-                                if (rxBuffer[0] == 0xA5)
+                                if (rxBuffer[0] == ProgramTools.SYNC)
                                 {
                                     comStep = ENUM_COM_STEP.RECEIVEDATA_2;
                                     resetRetryCount();
