@@ -85,8 +85,8 @@ namespace DRAVERIX
         /// </summary>
         public void SaveObjToFile(Stream s)
         {
-            BinaryFormatter serializable = new BinaryFormatter();
-            serializable.Serialize(s, this);
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Serialize(s, this);
 
         }
 
@@ -96,12 +96,11 @@ namespace DRAVERIX
         /// </summary>
         public static AppData CreatObjFromFile(Stream s)
         {
-            BinaryFormatter serializable = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // The binder must be set before Deserialize, because it checks each type before any
             // object of that type is created.
-            serializable.Binder = new AppDataBinder();
-            AppData appData = (AppData)serializable.Deserialize(s);
-            return appData;
+            formatter.Binder = new AppDataBinder();
+            return (AppData)formatter.Deserialize(s);
 
         }
 

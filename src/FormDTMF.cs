@@ -66,7 +66,7 @@ namespace DRAVERIX
             // must exist under that exact Name, or indexing [0] throws.
             for (int i = 0; i < 15; i++)
             {
-                Control[] controlArray = this.Controls.Find("tB_DtmfCode" + Convert.ToString((int) (i + 1)), true);
+                Control[] controlArray = this.Controls.Find("tB_DtmfCode" + Convert.ToString(i + 1), true);
                 controlArray[0].Enter += new EventHandler(this.tB_DtmfCode_Enter);
                 controlArray[0].KeyPress += new KeyPressEventHandler(this.tB_DtmfCode_KeyPress);
                 controlArray[0].Leave += new EventHandler(this.tB_DtmfCode_Leave);
@@ -80,8 +80,8 @@ namespace DRAVERIX
             this.TryToBingdingControl(this.cbB_StopLastTime, "SelectedIndex", this.Dtmfs, "StopLastTime", 0);
             for (int i = 0; i < 15; i++)
             {
-                Control[] controlArray = this.Controls.Find("tB_DtmfCode" + Convert.ToString((int) (i + 1)), true);
-                this.TryToBingdingControl(controlArray[0], "Text", this.Dtmfs, "DtmfCodeGroup" + Convert.ToString((int) (i + 1)), "");
+                Control[] controlArray = this.Controls.Find("tB_DtmfCode" + Convert.ToString(i + 1), true);
+                this.TryToBingdingControl(controlArray[0], "Text", this.Dtmfs, "DtmfCodeGroup" + Convert.ToString(i + 1), "");
             }
         }
 

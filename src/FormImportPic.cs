@@ -103,8 +103,7 @@ namespace DRAVERIX
                         attributes &= ~FileAttributes.ReadOnly;
                         File.SetAttributes(openFileDlg.FileName, attributes);
                     }
-                    string dir = openFileDlg.FileName;
-                    Image image = Image.FromFile(dir);
+                    Image image = Image.FromFile(openFileDlg.FileName);
                     // The picture box's pixel size, set from the form's resources, is the required
                     // screen size. No scaling is done: a box 160 pixels wide accepts only an image
                     // exactly 160 pixels wide.
@@ -140,7 +139,7 @@ namespace DRAVERIX
                         pictureBox.Refresh();//刷新
                     }
                 }
-                catch (System.Exception ex)
+                catch (Exception)
                 {
                     if (FormMain.currentLCID == 2052)
                     {
@@ -241,11 +240,10 @@ namespace DRAVERIX
                         // The delegate must be set before the thread subscribes to progress
                         // events, because the handler invokes it.
                         delProgressValue = new delUpdateProgressValue(UpdateProgressValue);
-                        ParameterizedThreadStart objectThread = new ParameterizedThreadStart(Task_ImportPicOperation);
-                        threadImportPicOperation = new Thread(objectThread);
+                        threadImportPicOperation = new Thread(new ParameterizedThreadStart(Task_ImportPicOperation));
                         threadImportPicOperation.Start(op);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         if (FormMain.currentLCID == 2052)
                         {
@@ -320,8 +318,7 @@ namespace DRAVERIX
                 {
                     threadImportPicOperation.Suspend();
                 }
-                bool result = false;
-                Task_ImportPicOperationResult(result);
+                Task_ImportPicOperationResult(false);
             }
         }
 

@@ -293,8 +293,7 @@ namespace DRAVERIX
             dlg.CheckPathExists = true;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string strFileName = dlg.FileName;
-                filePath = strFileName;
+                filePath = dlg.FileName;
                 Stream file = new FileStream(filePath, FileMode.Open);
                 this.LoadData(AppData.CreatObjFromFile(file));
                 file.Close();

@@ -73,7 +73,7 @@ namespace DRAVERIX
             {
                 label_PocAcct.Visible = true;
                 tB_PocAcct.Visible = true;
-                label_FlagPocAcctAutoIncrease.Visible = appData.Pocs.FlagPocAcctAutoIncrease ? true : false;
+                label_FlagPocAcctAutoIncrease.Visible = appData.Pocs.FlagPocAcctAutoIncrease;
             }
             else
             {
@@ -174,9 +174,8 @@ namespace DRAVERIX
                     // thread.
                     thread_RWDataOperation.Suspend();
                 }
-                bool result = false;
                 // BeginInvoke queues HandleResult to run after this event handler returns.
-                this.BeginInvoke(new dgtHandleResult(HandleResult), new object[] { result });
+                this.BeginInvoke(new dgtHandleResult(HandleResult), new object[] { false });
             }
         }
 

@@ -74,7 +74,6 @@ namespace DRAVERIX
         int progressValue = 0;
         int totalPackages = 0;
         int sumPackages = 0;
-        int lenPackage = 0;
         byte[] bufBmpData = null;
         int byteBmpData = 0;
         int cntPackages = 0;

@@ -198,7 +198,6 @@ namespace DRAVERIX
             this.UpdateProgressBar.IssueProgressValue(this.progressValue, this.progressCont);
 
             // 不同的指令系统，可能存储数据结构不同，但均使用的是copy的技术来修改不同的操作数据部分
-            byte[] bPatId = { 0, 0 };
             // bBuf keeps the last request payload after the switch. Its length sets the progress
             // step once the reply is handled.
             byte[] bBuf = { 0, 0 };
@@ -273,7 +272,6 @@ namespace DRAVERIX
                                         bBuf[i] = 0xff;
                                     }
 
-                                    bDatTemp = new byte[32];
                                     for (int i = 0; i < 32; i++)
                                     {
                                         // Channel index is seq * 32 + i, e.g. chunk 2, slot 5 is
@@ -292,7 +290,6 @@ namespace DRAVERIX
                                         bBuf[i] = 0xff;
                                     }
 
-                                    bDatTemp = new byte[32];
                                     for (int i = 0; i < 2; i++)
                                     {
                                         bDatTemp = SetVfoInfos(bBuf.Skip(i * 32).Take(32).ToArray(), appData.Vfos[i]);
@@ -307,8 +304,6 @@ namespace DRAVERIX
                                     {
                                         bBuf[i] = 0xFF;
                                     }
-
-                                    bDatTemp = new byte[96];
 
                                     // Both halves start from copies of the 0xFF-filled block.
                                     // Bytes 0 to 61 come from the function settings. Bytes 62 to
@@ -330,7 +325,6 @@ namespace DRAVERIX
                                         bBuf[i] = 0xff;
                                     }
 
-                                    bDatTemp = new byte[64];
                                     bDatTemp = SetFmInfos(bBuf.Skip(0).Take(64).ToArray(), appData.Fms);
                                     Array.Copy(bDatTemp, 0, bBuf, 0, bDatTemp.Length);
 
@@ -344,7 +338,6 @@ namespace DRAVERIX
                                         bBuf[i] = 0xff;
                                     }
 
-                                    bDatTemp = new byte[240];
                                     bDatTemp = SetDtmfInfos(bBuf.Skip(0).Take(240).ToArray(), appData.Dtmfs);
                                     Array.Copy(bDatTemp, 0, bBuf, 0, bDatTemp.Length);
 
@@ -358,7 +351,6 @@ namespace DRAVERIX
                                         bBuf[i] = 0xff;
                                     }
 
-                                    bDatTemp = new byte[224];
                                     bDatTemp = SetPocInfos(bBuf.Skip(0).Take(224).ToArray(), appData.Pocs);
                                     Array.Copy(bDatTemp, 0, bBuf, 0, bDatTemp.Length);
 
@@ -1287,9 +1279,6 @@ namespace DRAVERIX
             buf[12] = (byte)(channel.SignalGroup);      // 分组
             buf[13] = (byte)channel.PttId;				// Ptt ID
             buf[14] = (byte)channel.TxPower;			// 发射功率
-            buf[15] = (byte)channel.Encrypt;			// 加密
-            buf[12] = (byte)(channel.SignalGroup);      // 分组
-            buf[12] = (byte)(channel.SignalGroup);      // 分组
             // Byte 15 packs the flags: bit 7 Encrypt, bit 6 BandWide, bit 3 BusyLockout, bit 2
             // ScanAdd, bit 0 LearnFHSS. Encrypt, BandWide and ScanAdd set give 0xC4. Each flag
             // must be 0 or 1, or it spills into the next bit.
