@@ -317,8 +317,8 @@ namespace DRAVERIX
         private void tB_DtmfCode_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.KeyChar = char.ToUpper(e.KeyChar);
-            bool flag = (((('0' <= e.KeyChar) && (e.KeyChar <= '9')) || (('A' <= e.KeyChar) && (e.KeyChar <= 'D'))) || (e.KeyChar == '*')) || (e.KeyChar == '#');
-            if ((flag || (e.KeyChar == '\b')) || (e.KeyChar == '\r'))
+            bool flagDtmfKey = (((('0' <= e.KeyChar) && (e.KeyChar <= '9')) || (('A' <= e.KeyChar) && (e.KeyChar <= 'D'))) || (e.KeyChar == '*')) || (e.KeyChar == '#');
+            if ((flagDtmfKey || (e.KeyChar == '\b')) || (e.KeyChar == '\r'))
             {
                 if (e.KeyChar == '\r')
                 {

@@ -301,11 +301,11 @@ namespace DRAVERIX
         /// </summary>
         public bool Communication()
         {
-            bool flag = false;
+            bool flagIntoFlashEdit = false;
             this.TimerInit();
             countOverTime = 5;
-            // The first handshake uses the full code. The first accepted reply to it (flag false)
-            // leads to the edit-mode command.
+            // The first handshake uses the full code. The first accepted reply to it
+            // (flagIntoFlashEdit false) leads to the edit-mode command.
             comStep = IMPORT_STEP.Step_IntoFlashEdit1;
             progressValue = 0;
             progressUpdate.IssueProgressValue(progressValue);
@@ -320,7 +320,7 @@ namespace DRAVERIX
                     switch (comStep)
                     {
                         case IMPORT_STEP.Step_IntoFlashEdit1:
-                            flag = false;
+                            flagIntoFlashEdit = false;
                             bufTemp = System.Text.Encoding.ASCII.GetBytes(RWDataOperation.strHandShakeCode);
                             txBuffer = programTool.PackDatas(ENUM_COMMAND.CMD_HANDSHAKE, packageID, bufTemp.Length, bufTemp);
                             sP.Write(txBuffer, 0, txBuffer.Length);
@@ -339,8 +339,8 @@ namespace DRAVERIX
                             break;
                         case IMPORT_STEP.Step_HandShake:
                             // Throws if strHandShakeCode is shorter than 7 characters. The
-                            // accepted reply to this handshake (flag now true) starts the first
-                            // picture.
+                            // accepted reply to this handshake (flagIntoFlashEdit now true)
+                            // starts the first picture.
                             bufTemp = System.Text.Encoding.ASCII.GetBytes(RWDataOperation.strHandShakeCode.Substring(0, 7));
                             txBuffer = programTool.PackDatas(ENUM_COMMAND.CMD_HANDSHAKE, packageID, bufTemp.Length, bufTemp);
                             sP.Write(txBuffer, 0, txBuffer.Length);
@@ -468,9 +468,9 @@ namespace DRAVERIX
                                                 switch ((ENUM_COMMAND)txBuffer[1])
                                                 {
                                                     case ENUM_COMMAND.CMD_HANDSHAKE:
-                                                        if (!flag)
+                                                        if (!flagIntoFlashEdit)
                                                         {
-                                                            flag = true;
+                                                            flagIntoFlashEdit = true;
                                                             comStep = IMPORT_STEP.Step_IntoFlashEdit2;
                                                         }
                                                         else

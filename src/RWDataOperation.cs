@@ -890,9 +890,9 @@ namespace DRAVERIX
         /// </summary>
         private void GetVfoOffsetFreqInfo_HexToStr(VFO vfo, byte[] dat)
         {
-            byte[] sFreqOfffbuf = new byte[4] { dat[15+ 0], dat[15+ 1], dat[15 + 2], dat[15 + 3] };
+            byte[] offBuf = new byte[4] { dat[15+ 0], dat[15+ 1], dat[15 + 2], dat[15 + 3] };
 
-            vfo.Offset = GetOffsetFreq_HexToStr(sFreqOfffbuf);
+            vfo.Offset = GetOffsetFreq_HexToStr(offBuf);
 
         }
         /// <summary>
